@@ -900,7 +900,8 @@ namespace DotNetTWAINSDK
 
         /// <summary>
         /// Maps the selected tree node back to a project index. The n-th child is taken as the n-th
-        /// project in Parameter.Projects with that category, counted in array order. Returns -1 for
+        /// project in Parameter.Projects with that category that the chosen language supports,
+        /// counted in array order. Returns -1 for
         /// no selection, a category header, or no match.
         /// </summary>
         private int SelectedProjectIndex()
@@ -915,7 +916,7 @@ namespace DotNetTWAINSDK
 
             for (int i = 0; i < parameter.Projects.Length; i++)
             {
-                if (catalogIndex == parameter.Projects[i].Catagorys)
+                if (catalogIndex == parameter.Projects[i].Catagorys && (LanguageIndex < 0 || parameter.Projects[i].SupportLanguages[LanguageIndex]))
                 {
                     if (sampleIndex == index)
                     {
