@@ -1,8 +1,8 @@
 # Builds all three parts and the native stand-ins, runs the tests, and starts each sample
 # browser here under Mono (on the current display, else under Xvfb).
 
-NUGET_PACKAGES := $(shell dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-XUNIT := $(NUGET_PACKAGES)xunit.runner.console/2.9.3/tools/net452/xunit.console.exe
+NUGET_PACKAGES = $(shell dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+XUNIT = $(NUGET_PACKAGES)xunit.runner.console/2.9.3/tools/net452/xunit.console.exe
 HOST := MONO_IOMAP=all MONO_REGISTRY_PATH=$(CURDIR)/stubs/registry LD_LIBRARY_PATH=$(CURDIR)/stubs/native
 SCREEN := $(if $(DISPLAY),,xvfb-run -a -s "-screen 0 1024x800x24")
 

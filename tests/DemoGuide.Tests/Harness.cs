@@ -49,6 +49,31 @@ namespace DemoGuide.Tests
         }
 
         /// <summary>
+        /// Runs the body on the UI thread against the part's main form, shown.
+        /// </summary>
+        public static void WithGuide(string part, Action<Guide> body)
+        {
+            Ui(() => { using (Guide g = new Guide(part)) body(g); });
+        }
+
+        /// <summary>
+        /// Makes a built sample of the install root write its path into the returned file when it
+        /// starts.
+        /// </summary>
+        public static string RecordingSample(string root, string framework, string exe)
+        {
+            string started = Path.Combine(root, "started");
+            File.WriteAllText(Path.Combine(root, "Samples", framework, exe), "#!/bin/sh\necho \"$0\" > \"" + started + "\"\n");
+            return started;
+        }
+
+        public static string WaitForFile(string path)
+        {
+            for (int i = 0; i < 100 && !File.Exists(path); i++) Thread.Sleep(50);
+            return File.ReadAllText(path);
+        }
+
+        /// <summary>
         /// A fresh copy of the stand-in install root, made the current directory.
         /// </summary>
         public static string NewInstallRoot()

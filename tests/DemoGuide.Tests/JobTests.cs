@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,19 +15,16 @@ namespace DemoGuide.Tests
         public void Start_ShowsTheFirstLanguagesTreeWithTheFirstSampleSelected(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    Assert.Empty(g.Messages);
-                    Assert.Equal(new[] { "Scanning", "Barcode" }, g.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                    Assert.Equal("Barcode Demo", g.Tree.Nodes[1].Nodes[0].Text);
-                    Assert.Equal("Scanning Demo", g.Tree.SelectedNode.Text);
-                    Assert.NotNull(g.Get<PictureBox>("pbxDemoSnapping").Image);
-                    Assert.StartsWith("Acquires images", g.Get<TextBox>("tbNotes").Text);
-                    Assert.NotNull(g.Get<Label>("lbSample").Image);
-                    Assert.NotNull(g.Form.Icon);
-                }
+                Assert.Empty(g.Messages);
+                Assert.Equal(new[] { "Scanning", "Barcode" }, g.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("Barcode Demo", g.Tree.Nodes[1].Nodes[0].Text);
+                Assert.Equal("Scanning Demo", g.Tree.SelectedNode.Text);
+                Assert.NotNull(g.Get<PictureBox>("pbxDemoSnapping").Image);
+                Assert.StartsWith("Acquires images", g.Get<TextBox>("tbNotes").Text);
+                Assert.NotNull(g.Get<Label>("lbSample").Image);
+                Assert.NotNull(g.Form.Icon);
             });
         }
 
@@ -36,25 +32,24 @@ namespace DemoGuide.Tests
         public void ChooseLanguage_RebuildsTheTreeWithThatLanguagesSamples(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
+                g.ChooseLanguage(1);
+                Assert.Equal(new[] { "Scanning" }, g.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("Scanning Demo", g.Tree.SelectedNode.Text);
+                g.ChooseLanguage(0);
+                Assert.Equal(2, g.Tree.Nodes.Count);
+                if (g.Is001)
                 {
-                    g.ChooseLanguage(1);
-                    Assert.Equal(new[] { "Scanning" }, g.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                    Assert.Equal("Scanning Demo", g.Tree.SelectedNode.Text);
-                    g.ChooseLanguage(0);
-                    Assert.Equal(2, g.Tree.Nodes.Count);
-                    if (g.Is001)
-                    {
-                        KeyPressEventArgs key = new KeyPressEventArgs('V');
-                        Guide.Raise(g.Get<ComboBox>("cbxLanguage"), "OnKeyPress", key);
-                        Assert.True(key.Handled);
-                    }
-                    else
-                    {
-                        Assert.Equal("VB.NET", g.Get<RadioButton>("rbVB").Text);
-                    }
+                    // Mono's combo box picks the typed item before raising KeyPress, so
+                    // only the handler's verdict is checked here.
+                    KeyPressEventArgs key = new KeyPressEventArgs('V');
+                    Guide.Raise(g.Get<ComboBox>("cbxLanguage"), "OnKeyPress", key);
+                    Assert.True(key.Handled);
+                }
+                else
+                {
+                    Assert.Equal("VB.NET", g.Get<RadioButton>("rbVB").Text);
                 }
             });
         }
@@ -63,19 +58,16 @@ namespace DemoGuide.Tests
         public void SelectSample_ShowsItsSnapshotAndNotes_AndAHeaderChangesNothing(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    PictureBox snapshot = g.Get<PictureBox>("pbxDemoSnapping");
-                    snapshot.Image = null;
-                    g.Select("Barcode Demo");
-                    Assert.NotNull(snapshot.Image);
-                    Assert.StartsWith("A WPF sample", g.Get<TextBox>("tbNotes").Text);
-                    g.Select("Scanning");
-                    Assert.StartsWith("A WPF sample", g.Get<TextBox>("tbNotes").Text);
-                    Assert.Empty(g.Messages);
-                }
+                PictureBox snapshot = g.Get<PictureBox>("pbxDemoSnapping");
+                snapshot.Image = null;
+                g.Select("Barcode Demo");
+                Assert.NotNull(snapshot.Image);
+                Assert.StartsWith("A WPF sample", g.Get<TextBox>("tbNotes").Text);
+                g.Select("Scanning");
+                Assert.StartsWith("A WPF sample", g.Get<TextBox>("tbNotes").Text);
+                Assert.Empty(g.Messages);
             });
         }
 
@@ -83,24 +75,21 @@ namespace DemoGuide.Tests
         public void OpenInVisualStudio_ListsTheVersionsEnabledFromTheRegistry_AndStopsAtTheLauncher(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    ContextMenuStrip menu = g.Get<ContextMenuStrip>("contextMenuStripVs");
-                    Assert.Equal(new[] { "Visual Studio 2005", "Visual Studio 2008", "Visual Studio 2010", "Visual Studio 2012" },
-                        menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
-                    Assert.Equal(new[] { false, true, true, false }, menu.Items.Cast<ToolStripItem>().Select(i => i.Enabled));
-                    Assert.NotNull(menu.Items[1].Image);
+                ContextMenuStrip menu = g.Get<ContextMenuStrip>("contextMenuStripVs");
+                Assert.Equal(new[] { "Visual Studio 2005", "Visual Studio 2008", "Visual Studio 2010", "Visual Studio 2012" },
+                    menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Equal(new[] { false, true, true, false }, menu.Items.Cast<ToolStripItem>().Select(i => i.Enabled));
+                Assert.NotNull(menu.Items[1].Image);
 
-                    Guide.Raise(g.Get<Label>("openvs"), "OnClick", System.EventArgs.Empty);
-                    g.Pump();
-                    Assert.True(menu.Visible);
-                    menu.Items[2].PerformClick();
-                    g.Pump();
-                    menu.Close();
-                    Assert.StartsWith("Fail to open the project in Visual Studio", Assert.Single(g.Messages));
-                }
+                Guide.Raise(g.Get<Label>("openvs"), "OnClick", System.EventArgs.Empty);
+                g.Pump();
+                Assert.True(menu.Visible);
+                menu.Items[2].PerformClick();
+                g.Pump();
+                menu.Close();
+                Assert.StartsWith("Fail to open the project in Visual Studio", Assert.Single(g.Messages));
             });
         }
 
@@ -108,18 +97,15 @@ namespace DemoGuide.Tests
         public void OpenFolder_HandsAnExistingFolderToTheShell_AndReportsAMissingOne(string part)
         {
             string root = Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    // Mono's Process.Start cannot open a folder: reaching it throws here.
-                    Assert.Throws<Win32Exception>(() => g.Call("openfolder_Click", null, System.EventArgs.Empty));
-                    Assert.Empty(g.Messages);
+                // Mono's Process.Start cannot open a folder: reaching it throws here.
+                Assert.Throws<Win32Exception>(() => g.Call("openfolder_Click", null, System.EventArgs.Empty));
+                Assert.Empty(g.Messages);
 
-                    Directory.Delete(Path.Combine(root, "Samples", "CSharp", "DotNETTWAINDemo"), true);
-                    g.Call("openfolder_Click", null, System.EventArgs.Empty);
-                    Assert.StartsWith("Sample project does not exist!", Assert.Single(g.Messages));
-                }
+                Directory.Delete(Path.Combine(root, "Samples", "CSharp", "DotNETTWAINDemo"), true);
+                g.Call("openfolder_Click", null, System.EventArgs.Empty);
+                Assert.StartsWith("Sample project does not exist!", Assert.Single(g.Messages));
             });
         }
 
@@ -127,29 +113,24 @@ namespace DemoGuide.Tests
         public void Run_StartsTheBuiltSampleOfTheChosenFramework_AndReportsAMissingOne(string part)
         {
             string root = Host.NewInstallRoot();
-            string started = Path.Combine(root, "started");
-            File.WriteAllText(Path.Combine(root, "Samples", "Framework4.0", "DotNETTWAINDemo.exe"), "#!/bin/sh\necho \"$0\" > \"" + started + "\"\n");
+            string started = Host.RecordingSample(root, "Framework4.0", "DotNETTWAINDemo.exe");
             File.Delete(Path.Combine(root, "Samples", "Framework2.0", "DotNETTWAINDemo.exe"));
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    ContextMenuStrip menu = g.Get<ContextMenuStrip>("contextMenuStripNet");
-                    Assert.Equal(new[] { ".NET Framework 2.0", ".NET Framework 4" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
-                    Assert.All(menu.Items.Cast<ToolStripItem>(), i => Assert.True(i.Enabled));
+                ContextMenuStrip menu = g.Get<ContextMenuStrip>("contextMenuStripNet");
+                Assert.Equal(new[] { ".NET Framework 2.0", ".NET Framework 4" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.All(menu.Items.Cast<ToolStripItem>(), i => Assert.True(i.Enabled));
 
-                    Guide.Raise(g.Get<Label>("runexe"), "OnClick", System.EventArgs.Empty);
-                    g.Pump();
-                    Assert.True(menu.Visible);
-                    menu.Items[1].PerformClick();
-                    menu.Close();
-                    for (int i = 0; i < 100 && !File.Exists(started); i++) Thread.Sleep(50);
-                    Assert.Contains("Framework4.0", File.ReadAllText(started));
+                Guide.Raise(g.Get<Label>("runexe"), "OnClick", System.EventArgs.Empty);
+                g.Pump();
+                Assert.True(menu.Visible);
+                menu.Items[1].PerformClick();
+                menu.Close();
+                Assert.Contains("Framework4.0", Host.WaitForFile(started));
 
-                    menu.Items[0].PerformClick();
-                    g.Pump();
-                    Assert.StartsWith("The specified sample was not detected!", Assert.Single(g.Messages));
-                }
+                menu.Items[0].PerformClick();
+                g.Pump();
+                Assert.StartsWith("The specified sample was not detected!", Assert.Single(g.Messages));
             });
         }
 
@@ -157,21 +138,18 @@ namespace DemoGuide.Tests
         public void Banner_ShowsAHandOverItsLink_AndHandsTheProductPageToTheShell(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    PictureBox banner = g.Get<PictureBox>(g.Is001 ? "pbxBanner" : "pbxBanner_1");
-                    Assert.NotNull(g.Is001 ? banner.Image : banner.BackgroundImage);
-                    Guide.Raise(banner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 100, 40, 0));
-                    Assert.Equal(Cursors.Hand, g.Form.Cursor);
-                    Guide.Raise(banner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 250, 40, 0));
-                    Assert.Equal(Cursors.Default, g.Form.Cursor);
+                PictureBox banner = g.Get<PictureBox>(g.Is001 ? "pbxBanner" : "pbxBanner_1");
+                Assert.NotNull(g.Is001 ? banner.Image : banner.BackgroundImage);
+                Guide.Raise(banner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 100, 40, 0));
+                Assert.Equal(Cursors.Hand, g.Form.Cursor);
+                Guide.Raise(banner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 250, 40, 0));
+                Assert.Equal(Cursors.Default, g.Form.Cursor);
 
-                    // Mono's Process.Start cannot open a URL: reaching it throws here.
-                    Guide.Raise(banner, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 250, 40, 0));
-                    Assert.Throws<Win32Exception>(() => Guide.Raise(banner, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 40, 0)));
-                }
+                // Mono's Process.Start cannot open a URL: reaching it throws here.
+                Guide.Raise(banner, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 250, 40, 0));
+                Assert.Throws<Win32Exception>(() => Guide.Raise(banner, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 40, 0)));
             });
         }
 
@@ -179,25 +157,22 @@ namespace DemoGuide.Tests
         public void LabelButtons_ShowTheirNormalHoverAndPressedImages(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
+                foreach (string name in new[] { "runexe", "openfolder", "openvs" })
                 {
-                    foreach (string name in new[] { "runexe", "openfolder", "openvs" })
-                    {
-                        Label label = g.Get<Label>(name);
-                        System.Resources.ResourceManager resources = (System.Resources.ResourceManager)g.Form.GetType().Assembly
-                            .GetType("DotNetTWAINSDK.Properties.Resources").GetProperty("ResourceManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-                        System.Func<string, System.Drawing.Color> resource = state => Pixels.Of((System.Drawing.Image)resources.GetObject(name + state));
+                    Label label = g.Get<Label>(name);
+                    System.Resources.ResourceManager resources = (System.Resources.ResourceManager)g.Form.GetType().Assembly
+                        .GetType("DotNetTWAINSDK.Properties.Resources").GetProperty("ResourceManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                    System.Func<string, System.Drawing.Color> resource = state => Pixels.Of((System.Drawing.Image)resources.GetObject(name + state));
 
-                        Assert.Equal(resource("_normal"), Pixels.Of(label.Image));
-                        Guide.Raise(label, "OnMouseEnter", System.EventArgs.Empty);
-                        Assert.Equal(resource("_hover"), Pixels.Of(label.Image));
-                        Guide.Raise(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                        Assert.Equal(resource("_down"), Pixels.Of(label.Image));
-                        Guide.Raise(label, "OnMouseLeave", System.EventArgs.Empty);
-                        Assert.Equal(resource("_normal"), Pixels.Of(label.Image));
-                    }
+                    Assert.Equal(resource("_normal"), Pixels.Of(label.Image));
+                    Guide.Raise(label, "OnMouseEnter", System.EventArgs.Empty);
+                    Assert.Equal(resource("_hover"), Pixels.Of(label.Image));
+                    Guide.Raise(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.Equal(resource("_down"), Pixels.Of(label.Image));
+                    Guide.Raise(label, "OnMouseLeave", System.EventArgs.Empty);
+                    Assert.Equal(resource("_normal"), Pixels.Of(label.Image));
                 }
             });
         }
@@ -206,18 +181,15 @@ namespace DemoGuide.Tests
         public void Resize_RelaysTheSamplesPageOut_002()
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide("002", g =>
             {
-                using (Guide g = new Guide("002"))
-                {
-                    Panel content = g.Get<Panel>("panelContent");
-                    PictureBox snapshot = g.Get<PictureBox>("pbxDemoSnapping");
-                    int width = content.Width;
-                    g.Form.Size = new System.Drawing.Size(g.Form.Width + 200, g.Form.Height + 100);
-                    g.Pump();
-                    Assert.Equal(width + 200, content.Width);
-                    Assert.Equal(content.Width - 2 * (content.Width / 50), snapshot.Width);
-                }
+                Panel content = g.Get<Panel>("panelContent");
+                PictureBox snapshot = g.Get<PictureBox>("pbxDemoSnapping");
+                int width = content.Width;
+                g.Form.Size = new System.Drawing.Size(g.Form.Width + 200, g.Form.Height + 100);
+                g.Pump();
+                Assert.Equal(width + 200, content.Width);
+                Assert.Equal(content.Width - 2 * (content.Width / 50), snapshot.Width);
             });
         }
     }

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,38 +18,27 @@ namespace DemoGuide.Tests
         public void InstallRoot_IsTheTrimmedInstallPath_ElseTheCurrentDirectory(string part)
         {
             string root = Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g => Assert.Equal(root + @"\", g.Get<string>("rootPath")));
+            using (Host.Registry(@"Software\Dynamsoft\Dynamic .NET TWAIN", "InstallPath", "  /opt/sdk  "))
             {
-                using (Guide g = new Guide(part))
-                {
-                    Assert.Equal(root + @"\", g.Get<string>("rootPath"));
-                }
-                using (Host.Registry(@"Software\Dynamsoft\Dynamic .NET TWAIN", "InstallPath", "  /opt/sdk  "))
-                using (Guide g = new Guide(part))
-                {
-                    Assert.Equal(@"/opt/sdk\", g.Get<string>("rootPath"));
-                }
-            });
+                Host.WithGuide(part, g => Assert.Equal(@"/opt/sdk\", g.Get<string>("rootPath")));
+            }
         }
 
         [Theory, InlineData("001"), InlineData("002")]
         public void MenuItems_AreEnabledFromTheRegistry(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            // v4 has no Install value of its own: its Client key says it is installed.
+            Host.WithGuide(part, g => Assert.Equal(new[] { true, true, true }, g.Get<bool[]>("netframework")));
+            using (Host.Registry(Ndp + "v2.0.50727", "Install", 0))
+            using (Host.Registry(Ndp + @"v4\Client", "Install", 0))
+            using (Host.Registry(Ndp + @"v4\Full", "Install", 1))
+            using (Host.Registry(Ndp + "v3.5", "SP", 0))
+            using (Host.Registry(VisualStudio + "9.0", "InstallDir", null))
+            using (Host.Registry(VisualStudio + "10.0", "InstallDir", null))
             {
-                using (Guide g = new Guide(part))
-                {
-                    // v4 has no Install value of its own: its Client key says it is installed.
-                    Assert.Equal(new[] { true, true, true }, g.Get<bool[]>("netframework"));
-                }
-                using (Host.Registry(Ndp + "v2.0.50727", "Install", 0))
-                using (Host.Registry(Ndp + @"v4\Client", "Install", 0))
-                using (Host.Registry(Ndp + @"v4\Full", "Install", 1))
-                using (Host.Registry(Ndp + "v3.5", "SP", 0))
-                using (Host.Registry(VisualStudio + "9.0", "InstallDir", null))
-                using (Host.Registry(VisualStudio + "10.0", "InstallDir", null))
-                using (Guide g = new Guide(part))
+                Host.WithGuide(part, g =>
                 {
                     // With a Client key, Full is not consulted; SP 0 is no service pack.
                     Assert.Equal(new[] { false, false, false }, g.Get<bool[]>("netframework"));
@@ -60,51 +47,50 @@ namespace DemoGuide.Tests
                     Guide.Raise(g.Get<Label>("openvs"), "OnClick", EventArgs.Empty);
                     Assert.StartsWith("Fail to run the demo project.", g.Messages[0]);
                     Assert.StartsWith("No Visual Studio installation detected!", g.Messages[1]);
-                }
-                using (Host.Registry(VisualStudio + "9.0", "InstallDir", null))
-                using (Guide g = new Guide(part))
+                });
+            }
+            using (Host.Registry(VisualStudio + "9.0", "InstallDir", null))
+            {
+                Host.WithGuide(part, g =>
                 {
                     // One version left: it opens at once, without the menu.
                     Guide.Raise(g.Get<Label>("openvs"), "OnClick", EventArgs.Empty);
                     Assert.False(g.Get<ContextMenuStrip>("contextMenuStripVs").Visible);
                     Assert.StartsWith("Fail to open the project in Visual Studio", Assert.Single(g.Messages));
-                }
-            });
+                });
+            }
         }
 
         [Theory, InlineData("001"), InlineData("002")]
         public void TreeNode_StandsForTheNthSampleOfItsCategoryInTheChosenLanguage(string part)
         {
             Host.NewInstallRoot();
-            Host.Ui(() =>
+            Host.WithGuide(part, g =>
             {
-                using (Guide g = new Guide(part))
-                {
-                    // A VB-only sample ahead of the C# scanning sample in the same category.
-                    Array projects = g.Data<Array>("Projects");
-                    Type project = projects.GetType().GetElementType();
-                    object vbOnly = Activator.CreateInstance(project);
-                    project.GetField("ShowName").SetValue(vbOnly, "VB Scanning");
-                    project.GetField("Catagorys").SetValue(vbOnly, 0);
-                    project.GetField("SupportLanguages").SetValue(vbOnly, new[] { false, true });
-                    project.GetField("ExePath").SetValue(vbOnly, "VBScanning.exe");
-                    project.GetField("Folder").SetValue(vbOnly, "VBScanning");
-                    Array mixed = Array.CreateInstance(project, projects.Length + 1);
-                    mixed.SetValue(vbOnly, 0);
-                    projects.CopyTo(mixed, 1);
-                    g.Parameter.GetType().GetField("Projects").SetValue(g.Parameter, mixed);
-                    g.Set("projectNum", mixed.Length);
+                // A VB-only sample ahead of the C# scanning sample in the same category.
+                Array projects = g.Data<Array>("Projects");
+                Type project = projects.GetType().GetElementType();
+                object vbOnly = Activator.CreateInstance(project);
+                project.GetField("ShowName").SetValue(vbOnly, "VB Scanning");
+                project.GetField("Catagorys").SetValue(vbOnly, 0);
+                project.GetField("SupportLanguages").SetValue(vbOnly, new[] { false, true });
+                project.GetField("ExePath").SetValue(vbOnly, "VBScanning.exe");
+                project.GetField("Folder").SetValue(vbOnly, "VBScanning");
+                Array mixed = Array.CreateInstance(project, projects.Length + 1);
+                mixed.SetValue(vbOnly, 0);
+                projects.CopyTo(mixed, 1);
+                g.Parameter.GetType().GetField("Projects").SetValue(g.Parameter, mixed);
+                g.Set("projectNum", mixed.Length);
 
-                    g.ChooseLanguage(1);
-                    g.ChooseLanguage(0);
-                    g.Select("Scanning Demo");
-                    Assert.Equal(1, g.Call("SelectedProjectIndex"));
-                    g.Select("Barcode Demo");
-                    Assert.Equal(2, g.Call("SelectedProjectIndex"));
-                    g.Select("Barcode");
-                    Assert.Equal(-1, g.Call("SelectedProjectIndex"));
-                    Assert.Empty(g.Messages);
-                }
+                g.ChooseLanguage(1);
+                g.ChooseLanguage(0);
+                g.Select("Scanning Demo");
+                Assert.Equal(1, g.Call("SelectedProjectIndex"));
+                g.Select("Barcode Demo");
+                Assert.Equal(2, g.Call("SelectedProjectIndex"));
+                g.Select("Barcode");
+                Assert.Equal(-1, g.Call("SelectedProjectIndex"));
+                Assert.Empty(g.Messages);
             });
         }
 
@@ -112,23 +98,20 @@ namespace DemoGuide.Tests
         public void Run_RefusesAWpfSampleOnTheFirstFrameworkWithout35SP1(string part)
         {
             string root = Host.NewInstallRoot();
-            string started = Path.Combine(root, "started");
-            File.WriteAllText(Path.Combine(root, "Samples", "Framework4.0", "BarcodeDemo.exe"), "#!/bin/sh\necho \"$0\" > \"" + started + "\"\n");
-            Host.Ui(() =>
+            string started = Host.RecordingSample(root, "Framework4.0", "BarcodeDemo.exe");
+            using (Host.Registry(Ndp + "v3.5", "SP", 0))
             {
-                using (Host.Registry(Ndp + "v3.5", "SP", 0))
-                using (Guide g = new Guide(part))
+                Host.WithGuide(part, g =>
                 {
                     g.Select("Barcode Demo");
                     ContextMenuStrip menu = g.Get<ContextMenuStrip>("contextMenuStripNet");
                     menu.Items[0].PerformClick();
                     Assert.StartsWith("WPF requires .NET Framework 3.5 SP1", Assert.Single(g.Messages));
                     menu.Items[1].PerformClick();
-                    for (int i = 0; i < 100 && !File.Exists(started); i++) Thread.Sleep(50);
-                    Assert.True(File.Exists(started));
+                    Assert.Contains("Framework4.0", Host.WaitForFile(started));
                     Assert.Single(g.Messages);
-                }
-            });
+                });
+            }
         }
     }
 }
