@@ -11,7 +11,7 @@ SCREEN := $(if $(DISPLAY),,xvfb-run -a -s "-screen 0 1024x800x24")
 build:
 	dotnet build DotNetTWAINSDK.slnx
 	gcc -Wall -shared -fPIC -o stubs/native/libkernel32.so stubs/native/kernel32.c -ldl
-	gcc -Wall -shared -fPIC -o stubs/installroot/Documentation/res/DynamsoftLicense.dll stubs/native/DynamsoftLicense.c -ldl
+	gcc -Wall -shared -fPIC -o stubs/installroot/Documentation/res/DynamsoftLicense.dll stubs/native/license.c -ldl
 
 test: build
 	$(HOST) xvfb-run -a mono $(XUNIT) tests/DemoGuide.Tests/bin/Debug/net48/DemoGuide.Tests.dll -parallel none

@@ -2,7 +2,7 @@
  * Stand-in for the licence library that 002's License Key tab loads from Documentation\res\ of
  * the install root. The licence check stays in force: IsLicenseValid refuses every key, and
  * GetSerialNoInfo and GetLicensedBarcodeTypes describe none. The stored keys are kept in
- * DynamsoftLicense.keys beside this library, '\0'-separated as the form saves them.
+ * license.keys beside this library, '\0'-separated as the form saves them.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -19,7 +19,7 @@ static void KeysFile(char *path, size_t size)
     snprintf(path, size, "%s", info.dli_fname);
     char *name = strrchr(path, '/');
     name = name ? name + 1 : path;
-    snprintf(name, size - (size_t)(name - path), "DynamsoftLicense.keys");
+    snprintf(name, size - (size_t)(name - path), "license.keys");
 }
 
 int IsLicenseValid(const char *serialNo, int softwareType)
