@@ -310,6 +310,7 @@ namespace DotNetTWAINSDK
                             break;
                         }
                     }
+                    key.Close();
                 }
 
                 if (rootPath.Trim().Length > 0)
@@ -900,8 +901,8 @@ namespace DotNetTWAINSDK
 
         /// <summary>
         /// Maps the selected tree node back to a project index. The n-th child is taken as the n-th
-        /// project in Parameter.Projects with that category that the chosen language supports,
-        /// counted in array order. Returns -1 for
+        /// project in Parameter.Projects whose category has that node's tree position and that the
+        /// chosen language supports, counted in array order. Returns -1 for
         /// no selection, a category header, or no match.
         /// </summary>
         private int SelectedProjectIndex()
@@ -916,7 +917,7 @@ namespace DotNetTWAINSDK
 
             for (int i = 0; i < parameter.Projects.Length; i++)
             {
-                if (catalogIndex == parameter.Projects[i].Catagorys && (LanguageIndex < 0 || parameter.Projects[i].SupportLanguages[LanguageIndex]))
+                if (int.Parse(parameter.Catagory[catalogIndex][2]) == int.Parse(parameter.Catagory[parameter.Projects[i].Catagorys][2]) && (LanguageIndex < 0 || parameter.Projects[i].SupportLanguages[LanguageIndex]))
                 {
                     if (sampleIndex == index)
                     {
@@ -1131,6 +1132,10 @@ namespace DotNetTWAINSDK
                             }
                         }
                     }
+                    if (!bFound)
+                    {
+                        SoftwareKey.Close();
+                    }
                 }
 
                 // The first view that contains a VisualStudio key wins, and the other view is not
@@ -1146,6 +1151,8 @@ namespace DotNetTWAINSDK
                 RegistryKey key = SoftwareKey.OpenSubKey("VisualStudio");
                 if (key == null)
                 {
+                    SoftwareKey.Close();
+                    baseRegistry.Close();
                     return;
                 }
 
@@ -1159,9 +1166,13 @@ namespace DotNetTWAINSDK
                         {
                             parameter.Visualstudios[i][4] = key2.GetValue("InstallDir").ToString();
                         }
+                        key2.Close();
                     }
                 }
+                key.Close();
+                SoftwareKey.Close();
             }
+            baseRegistry.Close();
         }
 
         /// <summary>
@@ -1193,6 +1204,7 @@ namespace DotNetTWAINSDK
                 RegistryKey key = baseRegistry.OpenSubKey(@"NET Framework Setup\NDP");
                 if (key == null)
                 {
+                    baseRegistry.Close();
                     return;
                 }
 
@@ -1244,6 +1256,7 @@ namespace DotNetTWAINSDK
                                 {
                                     netframework[i] = true;
                                 }
+                                key3.Close();
                             }
                             else
                             {
@@ -1252,11 +1265,18 @@ namespace DotNetTWAINSDK
                                 {
                                     netframework[i] = true;
                                 }
+                                if (key4 != null)
+                                {
+                                    key4.Close();
+                                }
                             }
                         }
+                        key2.Close();
                     }
                 }
+                key.Close();
             }
+            baseRegistry.Close();
         }
 
         private void lbxProjects_MouseDoubleClick(object sender, MouseEventArgs e)

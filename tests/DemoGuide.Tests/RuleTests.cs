@@ -90,6 +90,13 @@ namespace DemoGuide.Tests
                 Assert.Equal(2, g.Call("SelectedProjectIndex"));
                 g.Select("Barcode");
                 Assert.Equal(-1, g.Call("SelectedProjectIndex"));
+
+                // Barcode given Scanning's tree position: 002 lists both under one header.
+                g.Data<string[][]>("Catagory")[1][2] = "0";
+                g.ChooseLanguage(1);
+                g.ChooseLanguage(0);
+                g.Select("Barcode Demo");
+                Assert.Equal(2, g.Call("SelectedProjectIndex"));
                 Assert.Empty(g.Messages);
             });
         }
