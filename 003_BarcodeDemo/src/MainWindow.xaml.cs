@@ -34,7 +34,17 @@ namespace BarcodeDemo
         private void btnRecognize_Click(object sender, RoutedEventArgs e)
         {
             // Only the image currently shown in the viewer is read, for every barcode type.
-            var results = dynamicDotNetTwain.ReadBarcode(dynamicDotNetTwain.CurrentImageIndexInBuffer, BarcodeFormat.All);
+            // IfThrowException is set, so a refused read (no image loaded, no valid licence) throws.
+            Result[] results;
+            try
+            {
+                results = dynamicDotNetTwain.ReadBarcode(dynamicDotNetTwain.CurrentImageIndexInBuffer, BarcodeFormat.All);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Barcode Demo");
+                return;
+            }
 
             // Output from the previous run is cleared first. When the result is null, the box
             // stays empty.
