@@ -132,6 +132,7 @@ namespace DotNetTWAINSDK
                             break;
                         }
                     }
+                    rootKey.Close();
                 }
 
                 if (rootPath.Trim().Length > 0) break;
@@ -884,6 +885,8 @@ namespace DotNetTWAINSDK
                 RegistryKey vsKey = softKey.OpenSubKey("VisualStudio");
                 if (vsKey == null)
                 {
+                    softKey.Close();
+                    topKey.Close();
                     return;
                 }
 
@@ -901,9 +904,13 @@ namespace DotNetTWAINSDK
                             // Column 4 is left unchanged unless InstallDir is present.
                             parameter.Visualstudios[i][4] = readKey.GetValue("InstallDir").ToString();     // VC# express edition installation dir
                         }
+                        readKey.Close();
                     }
                 }
+                vsKey.Close();
             }
+            softKey.Close();
+            topKey.Close();
         }
        
         /// <summary>
@@ -933,6 +940,7 @@ namespace DotNetTWAINSDK
                 RegistryKey vsKey = topKey.OpenSubKey(@"NET Framework Setup\NDP");
                 if (vsKey == null)
                 {
+                    topKey.Close();
                     return;
                 }
 
@@ -987,6 +995,7 @@ namespace DotNetTWAINSDK
                                 {
                                     netframework[i] = true;
                                 }
+                                clientKey.Close();
                             }
                             else
                             {
@@ -995,11 +1004,15 @@ namespace DotNetTWAINSDK
                                 {
                                     netframework[i] = true;
                                 }
+                                if (fullKey != null) fullKey.Close();
                             }
                         }
+                        readKey.Close();
                     }
                 }
+                vsKey.Close();
             }
+            topKey.Close();
         }
 
         private void lbxProjects_MouseDoubleClick(object sender, MouseEventArgs e)
