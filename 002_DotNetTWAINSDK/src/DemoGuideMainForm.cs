@@ -1113,17 +1113,17 @@ namespace DotNetTWAINSDK
                 string.Format(@"{0}Microsoft", WindowsIs64bit ? @"" : @"Wow6432Node\")
             };
 
-            RegistryKey SoftwareKey = null;
+            RegistryKey microsoftKey = null;
             bool bFound = false;
             foreach (string strMicrosoftSubKey in strMicrosoftSubKeys)
             {
-                SoftwareKey = baseRegistry.OpenSubKey(strMicrosoftSubKey);
-                if (SoftwareKey != null)
+                microsoftKey = baseRegistry.OpenSubKey(strMicrosoftSubKey);
+                if (microsoftKey != null)
                 {
-                    string[] strSubKeys2 = SoftwareKey.GetSubKeyNames();
-                    if (strSubKeys2 != null)
+                    string[] microsoftKeyNames = microsoftKey.GetSubKeyNames();
+                    if (microsoftKeyNames != null)
                     {
-                        foreach (string subKey in strSubKeys2)
+                        foreach (string subKey in microsoftKeyNames)
                         {
                             if (subKey == "VisualStudio")
                             {
@@ -1134,7 +1134,7 @@ namespace DotNetTWAINSDK
                     }
                     if (!bFound)
                     {
-                        SoftwareKey.Close();
+                        microsoftKey.Close();
                     }
                 }
 
@@ -1146,31 +1146,31 @@ namespace DotNetTWAINSDK
                 }
             }
 
-            if (bFound && SoftwareKey != null)
+            if (bFound && microsoftKey != null)
             {
-                RegistryKey key = SoftwareKey.OpenSubKey("VisualStudio");
-                if (key == null)
+                RegistryKey vsKey = microsoftKey.OpenSubKey("VisualStudio");
+                if (vsKey == null)
                 {
-                    SoftwareKey.Close();
+                    microsoftKey.Close();
                     baseRegistry.Close();
                     return;
                 }
 
-                RegistryKey key2 = null;
+                RegistryKey readKey = null;
                 for (int i = 0; i < contextMenuStripVs.Items.Count; i++)
                 {
-                    key2 = key.OpenSubKey(parameter.Visualstudios[i][0]);
-                    if (key2 != null)
+                    readKey = vsKey.OpenSubKey(parameter.Visualstudios[i][0]);
+                    if (readKey != null)
                     {
-                        if (key2.GetValue("InstallDir") != null)
+                        if (readKey.GetValue("InstallDir") != null)
                         {
-                            parameter.Visualstudios[i][4] = key2.GetValue("InstallDir").ToString();
+                            parameter.Visualstudios[i][4] = readKey.GetValue("InstallDir").ToString();
                         }
-                        key2.Close();
+                        readKey.Close();
                     }
                 }
-                key.Close();
-                SoftwareKey.Close();
+                vsKey.Close();
+                microsoftKey.Close();
             }
             baseRegistry.Close();
         }
@@ -1201,14 +1201,14 @@ namespace DotNetTWAINSDK
 
             if (bFound)
             {
-                RegistryKey key = baseRegistry.OpenSubKey(@"NET Framework Setup\NDP");
-                if (key == null)
+                RegistryKey ndpKey = baseRegistry.OpenSubKey(@"NET Framework Setup\NDP");
+                if (ndpKey == null)
                 {
                     baseRegistry.Close();
                     return;
                 }
 
-                RegistryKey key2 = null;
+                RegistryKey readKey = null;
                 // With three menu items this gives four flags, and flag 3 is the 3.5 service-pack
                 // check.
                 netframework = new bool[contextMenuStripNet.Items.Count + 1];
@@ -1216,22 +1216,22 @@ namespace DotNetTWAINSDK
                 {
                     if (i == contextMenuStripNet.Items.Count)
                     {
-                        key2 = key.OpenSubKey("v3.5");
+                        readKey = ndpKey.OpenSubKey("v3.5");
                     }
                     else
                     {
-                        key2 = key.OpenSubKey(parameter.Frameworks[i][0]);
+                        readKey = ndpKey.OpenSubKey(parameter.Frameworks[i][0]);
                     }
                     netframework[i] = false;
-                    if (key2 != null)
+                    if (readKey != null)
                     {
-                        if (key2.GetValue("Install") != null)
+                        if (readKey.GetValue("Install") != null)
                         {
-                            if (key2.GetValue("Install").ToString() == "1")
+                            if (readKey.GetValue("Install").ToString() == "1")
                             {
                                 if (i == contextMenuStripNet.Items.Count)
                                 {
-                                    object value = key2.GetValue("SP");
+                                    object value = readKey.GetValue("SP");
                                     // SP is compared as a string against "0", so "1" or higher
                                     // sets the flag. A missing SP or "0" leaves it false.
                                     if (value != null && value.ToString().CompareTo("0") > 0)
@@ -1249,32 +1249,32 @@ namespace DotNetTWAINSDK
                         {
                             // A version key without an Install value is judged by its Client
                             // subkey. Full is consulted only when Client is absent.
-                            RegistryKey key3 = key2.OpenSubKey("Client");
-                            if (key3 != null)
+                            RegistryKey clientKey = readKey.OpenSubKey("Client");
+                            if (clientKey != null)
                             {
-                                if (key3.GetValue("Install") != null && key3.GetValue("Install").ToString() == "1")
+                                if (clientKey.GetValue("Install") != null && clientKey.GetValue("Install").ToString() == "1")
                                 {
                                     netframework[i] = true;
                                 }
-                                key3.Close();
+                                clientKey.Close();
                             }
                             else
                             {
-                                RegistryKey key4 = key2.OpenSubKey("Full");
-                                if (key4 != null && key4.GetValue("Install") != null && key4.GetValue("Install").ToString() == "1")
+                                RegistryKey fullKey = readKey.OpenSubKey("Full");
+                                if (fullKey != null && fullKey.GetValue("Install") != null && fullKey.GetValue("Install").ToString() == "1")
                                 {
                                     netframework[i] = true;
                                 }
-                                if (key4 != null)
+                                if (fullKey != null)
                                 {
-                                    key4.Close();
+                                    fullKey.Close();
                                 }
                             }
                         }
-                        key2.Close();
+                        readKey.Close();
                     }
                 }
-                key.Close();
+                ndpKey.Close();
             }
             baseRegistry.Close();
         }
