@@ -730,22 +730,22 @@ namespace DotNetTWAINSDK
                 return;
             }
 
-            string proFile_Shell = parameter.Projects[proIndex].File;
-            int lastIndex = proFile_Shell.LastIndexOf('.');
+            string projectFile = parameter.Projects[proIndex].File;
+            int lastIndex = projectFile.LastIndexOf('.');
             // The suffix goes before the last dot, so "Demo.csproj" with suffix "_2010" becomes
             // "Demo_2010.csproj". The file name must contain a dot.
-            proFile_Shell = proFile_Shell.Substring(0, lastIndex) + parameter.Visualstudios[vsIndex][2] + proFile_Shell.Substring(lastIndex);
+            projectFile = projectFile.Substring(0, lastIndex) + parameter.Visualstudios[vsIndex][2] + projectFile.Substring(lastIndex);
 
-            string proFile = rootPath + sampleRoot + @"\" + parameter.Languages[LanguageIndex][2] + @"\" +
-                parameter.Projects[proIndex].Folder + @"\" + proFile_Shell;
-            if (!File.Exists(proFile))
+            string fullPath = rootPath + sampleRoot + @"\" + parameter.Languages[LanguageIndex][2] + @"\" +
+                parameter.Projects[proIndex].Folder + @"\" + projectFile;
+            if (!File.Exists(fullPath))
             {
                 MessageBox.Show("The specified sample was not detected! Please reinstall Dynamic .Net TWAIN.", "Dynamic .NET TWAIN SDK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
             // The path is quoted so that folders with spaces reach VSLauncher as one argument.
-            Process.Start(vsLauncherPath, "\"" + proFile + "\"");
+            Process.Start(vsLauncherPath, "\"" + fullPath + "\"");
         }
 
         /// <summary>
@@ -1035,9 +1035,9 @@ namespace DotNetTWAINSDK
 
             // Built demos live under the sample root in the folder of the chosen framework, then
             // ExePath.
-            string proFile = rootPath + sampleRoot + @"\" + parameter.Frameworks[fwIndex][2] + @"\" +
+            string fullPath = rootPath + sampleRoot + @"\" + parameter.Frameworks[fwIndex][2] + @"\" +
                 parameter.Projects[proIndex].ExePath;
-            if (!File.Exists(proFile))
+            if (!File.Exists(fullPath))
             {
                 MessageBox.Show("The specified sample was not detected! Please reinstall Dynamic .Net TWAIN.", "Dynamic .NET TWAIN SDK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -1051,7 +1051,7 @@ namespace DotNetTWAINSDK
                 return;
             }
 
-            Process.Start(proFile);
+            Process.Start(fullPath);
         }
 
         private void openvs_Click(object sender, EventArgs e)
