@@ -448,7 +448,7 @@ namespace DotNetTWAINSDK
             tabPageDemoGuide.BorderStyle = BorderStyle.None;
 
             lbSample.Location = new Point(1, 1);
-            lbSample.Size = new Size(328, 26); ;
+            lbSample.Size = new Size(328, 26);
             lbSample.Font = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel);
             lbSample.ForeColor = defaultFontColor;
             tvSamples.Location = new Point(1, lbSample.Bounds.Bottom);
