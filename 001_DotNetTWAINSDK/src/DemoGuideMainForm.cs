@@ -392,12 +392,12 @@ namespace DotNetTWAINSDK
             }
 
             // If no row's text matches, row 0 is used.
-            int j = 0;
+            int vsIndex = 0;
             for (int i = 0; i < parameter.Visualstudios.Length; i++)
             {
                 if (vsStr == parameter.Visualstudios[i][1])
                 {
-                    j = i;
+                    vsIndex = i;
                     break;
                 }
             }
@@ -416,7 +416,7 @@ namespace DotNetTWAINSDK
             // detected, which is held in the extra last slot of netframework.
             if (!parameter.Projects[projectIndex].Frameworks[0])
             {
-                if (j == 0)
+                if (vsIndex == 0)
                 {
                     MessageBox.Show("The WPF demo project is not supported in Visual Studio 2005." +
                                     "\n\n" +
@@ -426,7 +426,7 @@ namespace DotNetTWAINSDK
                                      MessageBoxIcon.Information);
                     return;
                 }
-                else if (j == 1)
+                else if (vsIndex == 1)
                 {
                     if (!netframework[contextMenuStripNet.Items.Count])
                     {
@@ -443,7 +443,7 @@ namespace DotNetTWAINSDK
             int index = projectFile.LastIndexOf('.');
             // The suffix from column 2 goes before the extension, so "Demo.csproj" with suffix "X"
             // becomes "DemoX.csproj". File must contain a dot.
-            projectFile = projectFile.Substring(0, index) + parameter.Visualstudios[j][2] + projectFile.Substring(index); 
+            projectFile = projectFile.Substring(0, index) + parameter.Visualstudios[vsIndex][2] + projectFile.Substring(index); 
             // Layout: root\sampleRoot\language folder\project folder\project file.
             string fullPath = rootPath + sampleRoot + @"\" + parameter.Languages[cbxLanguage.SelectedIndex][2] + @"\" + parameter.Projects[projectIndex].Folder + @"\" + projectFile;
             if (!File.Exists(fullPath))
@@ -615,8 +615,8 @@ namespace DotNetTWAINSDK
         private int SelectedProjectIndex()
         {
             int index = 0;
-            int catagoyrIndex = SelectedCatagoryIndex();
-            if ((catagoyrIndex == -1) || (this.tvSamples.SelectedNode.Level == 0))
+            int catagoryIndex = SelectedCatagoryIndex();
+            if ((catagoryIndex == -1) || (this.tvSamples.SelectedNode.Level == 0))
             {
                 return -1;
             }
@@ -629,7 +629,7 @@ namespace DotNetTWAINSDK
             {
                 // A negative languageIndex, meaning no language is selected, counts every project
                 // in the category.
-                if ((catagoyrIndex == parameter.Projects[i].Catagorys) && (languageIndex < 0 || parameter.Projects[i].SupportLanguages[languageIndex]))
+                if ((catagoryIndex == parameter.Projects[i].Catagorys) && (languageIndex < 0 || parameter.Projects[i].SupportLanguages[languageIndex]))
                 {
                     if (selectedNodeIndex == index)
                     {
@@ -649,18 +649,18 @@ namespace DotNetTWAINSDK
         {
             if (this.tvSamples.SelectedNode != null)
             {
-                string Text = this.tvSamples.SelectedNode.Text;
+                string catagoryName = this.tvSamples.SelectedNode.Text;
                 // For a sample node, the category comes from its parent header.
                 if (this.tvSamples.SelectedNode.Level == 1)
                 {
-                    Text = this.tvSamples.SelectedNode.Parent.Text;
+                    catagoryName = this.tvSamples.SelectedNode.Parent.Text;
 
                 }
                 for (int i = 0; i < parameter.Catagory.Length; i++)
                 {
                     // Categories are matched by display text, so names in Catagory column 1 must
                     // be unique.
-                    if (parameter.Catagory[i][1] == Text)
+                    if (parameter.Catagory[i][1] == catagoryName)
                     {
                         return i;
                     }
@@ -771,19 +771,19 @@ namespace DotNetTWAINSDK
                 return;
             }
 
-            int j = 0;
+            int fwIndex = 0;
             for (int i = 0; i < parameter.Frameworks.Length; i++)
             {
                 if (fwStr == parameter.Frameworks[i][1])
                 {
-                    j = i;
+                    fwIndex = i;
                     break;
                 }
             }
 
             // Executables are kept per framework, not per language: root\sampleRoot\framework
             // folder (column 2)\ExePath.
-            string fullPath = rootPath + sampleRoot + @"\" + parameter.Frameworks[j][2] + @"\" + parameter.Projects[projectIndex].ExePath;
+            string fullPath = rootPath + sampleRoot + @"\" + parameter.Frameworks[fwIndex][2] + @"\" + parameter.Projects[projectIndex].ExePath;
             if (!File.Exists(fullPath))
             {
                 MessageBox.Show("The specified sample was not detected! Please reinstall Dynamic .Net TWAIN.",
@@ -795,7 +795,7 @@ namespace DotNetTWAINSDK
             // A WPF project, one with Frameworks[0] false, launched through row 0 of Frameworks
             // also needs .NET 3.5 with a service pack, read from the extra last slot of
             // netframework.
-            if ((parameter.Projects[projectIndex].Frameworks[0] == false) && (netframework[contextMenuStripNet.Items.Count] == false) && (j == 0))
+            if ((parameter.Projects[projectIndex].Frameworks[0] == false) && (netframework[contextMenuStripNet.Items.Count] == false) && (fwIndex == 0))
              {
                 MessageBox.Show("WPF requires .NET Framework 3.5 SP1 or above. Please upgrade your .NET Framework.",
                                          "Dynamic .Net TWAIN SDK",
@@ -868,24 +868,24 @@ namespace DotNetTWAINSDK
             }
 
             strTopKey = String.Format(@"{0}Microsoft", wow6432NodeExist ? @"Wow6432Node\" : "");
-            RegistryKey softKey = topKey.OpenSubKey(strTopKey);
-            string[] microsoftKeyNames = softKey.GetSubKeyNames();
-            bool microsoftExist = false;
+            RegistryKey microsoftKey = topKey.OpenSubKey(strTopKey);
+            string[] microsoftKeyNames = microsoftKey.GetSubKeyNames();
+            bool visualStudioExist = false;
             foreach (string str in microsoftKeyNames)
             {
                 if (str == @"VisualStudio")
                 {
-                    microsoftExist = true;
+                    visualStudioExist = true;
                     break;
                 }
             }
 
-            if (microsoftExist)
+            if (visualStudioExist)
             {
-                RegistryKey vsKey = softKey.OpenSubKey("VisualStudio");
+                RegistryKey vsKey = microsoftKey.OpenSubKey("VisualStudio");
                 if (vsKey == null)
                 {
-                    softKey.Close();
+                    microsoftKey.Close();
                     topKey.Close();
                     return;
                 }
@@ -909,7 +909,7 @@ namespace DotNetTWAINSDK
                 }
                 vsKey.Close();
             }
-            softKey.Close();
+            microsoftKey.Close();
             topKey.Close();
         }
        
@@ -937,8 +937,8 @@ namespace DotNetTWAINSDK
 
             if (netFrameworkSetupExist)
             {
-                RegistryKey vsKey = topKey.OpenSubKey(@"NET Framework Setup\NDP");
-                if (vsKey == null)
+                RegistryKey ndpKey = topKey.OpenSubKey(@"NET Framework Setup\NDP");
+                if (ndpKey == null)
                 {
                     topKey.Close();
                     return;
@@ -954,11 +954,11 @@ namespace DotNetTWAINSDK
                     if (i == contextMenuStripNet.Items.Count)
                     {
                         // The extra last pass reads v3.5 regardless of the Frameworks rows.
-                        readKey = vsKey.OpenSubKey("v3.5");
+                        readKey = ndpKey.OpenSubKey("v3.5");
                     }
                     else
                     {
-                        readKey = vsKey.OpenSubKey(parameter.Frameworks[i][0]);                 // Client v4.0
+                        readKey = ndpKey.OpenSubKey(parameter.Frameworks[i][0]);                 // Client v4.0
                     }
                     netframework[i] = false;
                     if (readKey != null)
@@ -1010,7 +1010,7 @@ namespace DotNetTWAINSDK
                         readKey.Close();
                     }
                 }
-                vsKey.Close();
+                ndpKey.Close();
             }
             topKey.Close();
         }
