@@ -255,7 +255,7 @@ namespace DemoGuide.Tests
     static class Pixels
     {
         /// <summary>
-        /// The colour of an image's first pixel, to tell the blank placeholder images apart.
+        /// The colour of an image's pixel at (1, 1), to tell the blank placeholder images apart.
         /// </summary>
         public static Color Of(Image image)
         {

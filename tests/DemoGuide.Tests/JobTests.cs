@@ -7,7 +7,7 @@ using Xunit;
 namespace DemoGuide.Tests
 {
     /// <summary>
-    /// Jobs 1 to 9 of the sample browsers, each run in 001 and in 002 on the stand-in data.
+    /// What a user does in the sample browsers, each run in 001 and in 002 on the stand-in data.
     /// </summary>
     public class JobTests
     {
